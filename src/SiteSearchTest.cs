@@ -10,7 +10,7 @@ class SiteSearchTest
 {
     static void Main(string[] args)
     {
-        string sConnectionString = "Data Source=db-server.example;Initial Catalog=SampleDb;User Id=sa;Password=<password>;Connect Timeout=8;";
+        string sConnectionString = args.Length > 0 ? args[0] : "Data Source=db-server.example;Initial Catalog=SampleDb;User Id=sa;Password=<password>;Connect Timeout=8;";
         for (int iRun = 1; iRun <= 3; iRun++)
         {
             // Starts at -999, so if the search never sets the code, that value shows in the
