@@ -22,8 +22,7 @@ class SiteSearchTest
             try
             {
                 List<clsLicenceTbl> list = clsLicenceTbl.Search_Remote(sConnectionString, "57de0808ec", ref iRes, ref sLog);
-                TimeSpan dt = DateTime.Now - t0;
-                double ms = dt.TotalMilliseconds;
+                double ms = (DateTime.Now - t0).TotalMilliseconds;
                 string first = list.Count > 0 ? (list[0].m_strCompanyPersonName + " / FactorNo=" + list[0].m_strFactorNo) : "-";
                 System.Console.WriteLine("Run {0}: {1:0} ms, iRes={2}, rows={3}, log={4} | {5}",
                     iRun, ms, iRes, list.Count, sLog, first);
